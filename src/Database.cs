@@ -305,9 +305,9 @@ namespace de.talvitra.ixsaria.GarroRix
                     adapter.Fill(ds);
 
                     // Only the exact, case-sensitive name "mitglieder" is decrypted, and
-                    // decryption is applied to table 0, the DESCRIBE result.
+                    // decryption is applied to table 1, the rows.
                     if (tableName.Equals("mitglieder"))
-                        return encryptor.DecryptDataTableMitglieder(ds.Tables[0]);
+                        return encryptor.DecryptDataTableMitglieder(ds.Tables[1]);
 
                     return true;
                 }
@@ -346,7 +346,7 @@ namespace de.talvitra.ixsaria.GarroRix
             OpenDB();
             // The adapter field is replaced here, so the RowUpdated handler attached in the
             // constructor no longer receives events for this or later updates.
-            adapter = new MySqlDataAdapter("DESCRIBE " + QuoteIdentifier(tableName) + ";SELECT * FROM " + QuoteIdentifier(tableName), connection);
+            adapter = new MySqlDataAdapter("SELECT * FROM " + QuoteIdentifier(tableName), connection);
             MySqlCommandBuilder mySqlCommandBuilder = new MySqlCommandBuilder(adapter);
 
             // The member table is encrypted in the caller's DataTable before Fill and Update, so

@@ -195,7 +195,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.cbbLoginOk.Text = "OK";
             this.cbbLoginOk.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cbbLoginOk.UseVisualStyleBackColor = false;
-            this.cbbLoginOk.Click += new System.EventHandler(this.cbbDatabaseConnectionTest_Click);
+            this.cbbLoginOk.Click += new System.EventHandler(this.cbbLoginOk_Click);
             // 
             // grp_Logus
             // 
@@ -261,7 +261,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.cbbDatabaseConnectionTest.Text = "Test";
             this.cbbDatabaseConnectionTest.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.cbbDatabaseConnectionTest.UseVisualStyleBackColor = false;
-            this.cbbDatabaseConnectionTest.Click += new System.EventHandler(this.cbbLoginOk_Click);
+            this.cbbDatabaseConnectionTest.Click += new System.EventHandler(this.cbbDatabaseConnectionTest_Click);
             // 
             // txt_Password
             // 
@@ -510,13 +510,13 @@ namespace de.talvitra.ixsaria.GarroRix
         /// Speichert Datenbankconfiguration
         /// </summary>
         private void cbbLoginOk_Click( object sender, System.EventArgs e ) {
-            m_AppConfig.SetServer( txt_DB.Text );
-            m_AppConfig.SetDatabase( txt_Server.Text );
+            m_AppConfig.SetServer( txt_Server.Text );
+            m_AppConfig.SetDatabase( txt_DB.Text );
             m_AppConfig.SetUserName(txt_Login.Text);
             m_AppConfig.SetPassword(txt_Password.Text);
             // This needs a selected item, otherwise SelectedItem is null and ToString throws. The
             // list style and the selection in Load make a selection present.
-            m_AppConfig.SetPort(cbDatabaseTyp.SelectedItem.ToString());
+            m_AppConfig.SetDatabaseType(cbDatabaseTyp.SelectedItem.ToString());
 
             // Settings are saved only when validation passes. Invalid input is kept in memory and
             // nothing is written.
@@ -551,14 +551,14 @@ namespace de.talvitra.ixsaria.GarroRix
             // The fields are filled only when loading succeeds. Otherwise the current field
             // contents stay as they are.
             if( m_AppConfig.LoadSettings() ) {
-                txt_DB.Text = m_AppConfig.GetServer();
+                txt_Server.Text = m_AppConfig.GetServer();
                 txt_Login.Text = m_AppConfig.GetUserName();
                 txt_Password.Text = m_AppConfig.GetPassword();
-                txt_Server.Text = m_AppConfig.GetDatabase();
+                txt_DB.Text = m_AppConfig.GetDatabase();
                 try {
                     // A stored value that is not in the list can make this throw, so it is caught
                     // and reported in the panel instead of aborting the load.
-                    cbDatabaseTyp.SelectedItem = m_AppConfig.GetPort();
+                    cbDatabaseTyp.SelectedItem = m_AppConfig.GetDatabaseType();
                 } catch( Exception excp ) {
                     ShowMessage( excp.Message, true );
                 }

@@ -43,13 +43,13 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             // Fallback when the selected text matches no case. It is also the table for index 0,
             // which the form selects on load.
-            string table = "mitglied";
+            string table = "mitglieder";
             // Matches the shown item text, not DB_TABLE, so the item "Land" maps to "bundesland".
             // A renamed item falls to the default.
             switch (cbTableSelection.SelectedItem.ToString())
             {
                 case "Mitglieder":
-                    table = "mitglied";
+                    table = "mitglieder";
                     break;
                 case "Begehung":
                     table = "begehung";
@@ -84,6 +84,7 @@ namespace de.talvitra.ixsaria.GarroRix
                     ctrl.Dispose();
                 }
                 adGridViewTabelle = new UCDataGridView();
+                adGridViewTabelle.Name = "adGridView";
                 adGridViewTabelle.Dock = DockStyle.Fill;
                 panelFrame.Controls.Add(adGridViewTabelle);
                 // Init runs after the grid joins the panel. If it throws, the grid stays and the

@@ -58,7 +58,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Delete(ID);
+                    mySqlCMD = ErrorTexts.TbBegehung_Delete(ID);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -89,7 +89,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Insert(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM, BG_LAENGE, BG_GEWICHT, BG_ANZAHL, BG_BEMERKUNG);
+                    mySqlCMD = ErrorTexts.TbBegehung_Insert(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM, BG_LAENGE, BG_GEWICHT, BG_ANZAHL, BG_BEMERKUNG);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -121,7 +121,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Select(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM);
+                    mySqlCMD = ErrorTexts.TbBegehung_Select(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -164,11 +164,11 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (MySqlConn.OpenDB())
                 {
                     if (iReportNr == 1)
-                    { mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report1(sDatumVon, sDatumBis, F_ID, G_ID); }
+                    { mySqlCMD = ErrorTexts.TbBegehung_Report1(sDatumVon, sDatumBis, F_ID, G_ID); }
                     else if (iReportNr == 2)
-                    { mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report2(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
+                    { mySqlCMD = ErrorTexts.TbBegehung_Report2(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
                     else if (iReportNr == 5)
-                    { mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report5(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
+                    { mySqlCMD = ErrorTexts.TbBegehung_Report5(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
 
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
@@ -207,7 +207,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report3(sYear);
+                    mySqlCMD = ErrorTexts.TbBegehung_Report3(sYear);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -248,7 +248,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report4(sYear);
+                    mySqlCMD = ErrorTexts.TbBegehung_Report4(sYear);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -358,7 +358,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report4(sYear);
+                    mySqlCMD = ErrorTexts.TbBegehung_Report4(sYear);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -434,7 +434,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report4(sVonYear, sBisYear, sG_ID);
+                    mySqlCMD = ErrorTexts.TbBegehung_Report4(sVonYear, sBisYear, sG_ID);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -476,7 +476,8 @@ namespace de.talvitra.ixsaria.GarroRix
 
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlADP = new MySqlDataAdapter(ErrorTexts.TbBegehung_Select(M_ID, BG_DATUM, year), MySqlConn.GetConnection);
+                    mySqlADP = new MySqlDataAdapter(ErrorTexts.TbBegehung_Select(M_ID, BG_DATUM, year));
+                    mySqlADP.SelectCommand.Connection = MySqlConn.GetConnection;
                     new MySqlCommandBuilder(mySqlADP);
                     mySqlADP.Fill(dt);
                     iCount = dt.Rows.Count;
@@ -548,7 +549,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlADP = new MySqlDataAdapter("SELECT * FROM tb_begehung", MySqlConn.GetConnection);
+                    mySqlADP = new MySqlDataAdapter("SELECT * FROM begehung", MySqlConn.GetConnection);
                     new MySqlCommandBuilder(mySqlADP);
                     mySqlADP.Fill(dt);
                 }

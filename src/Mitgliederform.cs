@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using com.talvitra.logger;
+using de.talvitra.ixsaria.GarroRix.Properties;
 
 #region [Lesezeichen]
 /// <summary>
@@ -154,7 +155,7 @@ namespace de.talvitra.ixsaria.GarroRix
             // buttonClose
             // 
             this.buttonClose.BackColor = System.Drawing.Color.Gainsboro;
-            this.buttonClose.Image = ((System.Drawing.Image)(ButtonImages.CloseImage));
+            this.buttonClose.Image = ((System.Drawing.Image)(ButtonImages.CloseImage()));
             this.buttonClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonClose.Location = new System.Drawing.Point(424, 315);
             this.buttonClose.Name = "buttonClose";
@@ -168,7 +169,7 @@ namespace de.talvitra.ixsaria.GarroRix
             // buttonSave
             // 
             this.buttonSave.BackColor = System.Drawing.Color.Gainsboro;
-            this.buttonSave.Image = ((System.Drawing.Image)(ButtonImages.SaveImage));
+            this.buttonSave.Image = ((System.Drawing.Image)(ButtonImages.SaveImage()));
             this.buttonSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonSave.Location = new System.Drawing.Point(319, 315);
             this.buttonSave.Name = "buttonSave";
@@ -1010,7 +1011,7 @@ namespace de.talvitra.ixsaria.GarroRix
                     // Status and Anrede go to the database as the combo box SelectedIndex in text
                     // form, e.g. "2", while Mitgliederart goes as its shown text; reordering those
                     // combo items changes the stored values.
-                    if (this.tb.UpdateMitglieder(this.textBoxMNR.Text, this.textBoxVorname.Text, this.textBoxNachname.Text,
+                    if (this.tb.UpdateMitglieder(this.textBoxMNR.Text, this.textBoxNachname.Text, this.textBoxVorname.Text,
                         s, s2, this.textBoxPW.Text, this.comboBoxMitgliederart.Text, this.textBoxTelefon2.Text, this.textBoxTelefon1.Text, this.textBoxPLZ.Text, this.textBoxStadt.Text, this.textBoxStrasse.Text,
                         this.comboBoxStatus.SelectedIndex.ToString(), this.comboBoxAnrede.SelectedIndex.ToString(), this.textBoxStatusWert.Text))
                     {
@@ -1038,7 +1039,7 @@ namespace de.talvitra.ixsaria.GarroRix
                     else
                     {
                         //Databank inserit
-                        if (this.tb.InsertMitglieder(this.textBoxMNR.Text, this.textBoxVorname.Text, this.textBoxNachname.Text,
+                        if (this.tb.InsertMitglieder(this.textBoxMNR.Text, this.textBoxNachname.Text, this.textBoxVorname.Text,
                         s, s2, this.textBoxPW.Text, this.comboBoxMitgliederart.Text, this.textBoxTelefon2.Text, this.textBoxTelefon1.Text, this.textBoxPLZ.Text, this.textBoxStadt.Text, this.textBoxStrasse.Text,
                         this.comboBoxStatus.SelectedIndex.ToString(), this.comboBoxAnrede.SelectedIndex.ToString(), this.textBoxStatusWert.Text))
                         {

@@ -25,7 +25,7 @@ namespace de.talvitra.ixsaria.GarroRix
         private MySqlDataAdapter myA = new MySqlDataAdapter();
 
         // Der Verschlüsseler
-        private XMLEncryptor se = new XMLEncryptor(FileNames.EncryptionKey, FileNames.EncryptionIv);
+        private XMLEncryptor se = new XMLEncryptor(CryptoKeys.EncryptionKey, CryptoKeys.EncryptionIv);
 
         public TbMitglieder() 
         {
@@ -98,7 +98,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC.CommandText = SqlFragments.BuildColumnClause(mid);
+                    myC = SqlFragments.BuildColumnClause(mid);
                     // Die aktuelle DB-Connection verbinden
                     myC.Connection = DB.GetConnection;
                     // Setzen des SQL Commandtimeout
@@ -205,7 +205,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC.CommandText = SqlFragments.BuildInsertStatement(
+                    myC = SqlFragments.BuildUpdateStatement(
                         mid,
                         nachname,
                         vorname,
@@ -277,7 +277,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC.CommandText = SqlFragments.BuildUpdateStatement(
+                    myC = SqlFragments.BuildInsertStatement(
                         mid,
                         nachname,
                         vorname,
@@ -330,7 +330,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC.CommandText = SqlFragments.BuildEqualsClause(
+                    myC = SqlFragments.BuildEqualsClause(
                         newpasswd, mid
                         );
                     // Die aktuelle DB-Connection verbinden

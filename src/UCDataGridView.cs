@@ -54,9 +54,9 @@ namespace de.talvitra.ixsaria.GarroRix
                     // Eine Tabelle lesen
                     if (DB.SelectTable(TableName, ds))
                     {
-                        if (ds.Tables[0].Rows.Count > 0)
+                        if (ds.Tables[1].Rows.Count > 0)
                         {
-                            dataGridView.DataSource = ds.Tables[0];
+                            dataGridView.DataSource = ds.Tables[1];
                             dataGridView.Refresh();
                         }
                     }
@@ -129,7 +129,7 @@ namespace de.talvitra.ixsaria.GarroRix
                         MessageBox.Show("nichts gefunden", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         break;
                     }
-                case "Mitglieder":
+                case "mitglieder":
                     {
                         MitgliederForm mitgliederForm = null;
                         if (DRV == null)
@@ -180,7 +180,14 @@ namespace de.talvitra.ixsaria.GarroRix
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            wLog.LogMessage(this, Logger.STATE.INFO, "Hinweis", "delete nur Knopf");
+            wLog.LogMessage(this, Logger.STATE.INFO, "Hinweis", "delete Datensatz");
+            if (dataGridView.SelectedRows.Count != 1)
+            {
+                return;
+            }
+            ((DataRowView)dataGridView.SelectedRows[0].DataBoundItem).Row.Delete();
+            DB.UpdateTable(SelectedTable, ds.Tables[1]);
+            Init(SelectedTable);
         }
         #endregion
 
@@ -215,7 +222,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
         private void editToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DB.UpdateTable(SelectedTable, ds.Tables[0]);
+            DB.UpdateTable(SelectedTable, ds.Tables[1]);
             Init(SelectedTable);
         }
         #endregion
