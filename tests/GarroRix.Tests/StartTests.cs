@@ -1,5 +1,4 @@
 using de.talvitra.ixsaria.GarroRix;
-using System.Windows.Forms;
 using Xunit;
 
 namespace GarroRix.Tests
@@ -11,22 +10,12 @@ namespace GarroRix.Tests
             Db.Reset();
         }
 
-        private static LoginForm Login(string number, string password, out System.Collections.Generic.List<string> boxes)
-        {
-            LoginForm login = LoginForm.Instance;
-            Ui.Call(login, "LoginForm_Load", login, System.EventArgs.Empty);
-            Ui.Get<TextBox>(login, "tbMitgliedernummer").Text = number;
-            Ui.Get<TextBox>(login, "tbPasswort").Text = password;
-            boxes = Ui.Dialogs(() => Ui.Click(login, "buttonAnmelden_Click"));
-            return login;
-        }
-
         [Fact]
         public void SeededMemberLogsIn()
         {
-            LoginForm login = Login("1", "admin", out var boxes);
+            Assert.Empty(Ui.Login("1", "admin"));
 
-            Assert.Empty(boxes);
+            LoginForm login = LoginForm.Instance;
             Assert.True(login.GetLogedIn);
             Assert.False(login.GetAbbruch);
             Assert.Equal(LoginForm.PERMISSION.ADMIN, login.GetPermission);
@@ -37,10 +26,15 @@ namespace GarroRix.Tests
         [Fact]
         public void WrongPasswordIsRefused()
         {
-            LoginForm login = Login("1", "falsch", out var boxes);
+            Assert.Single(Ui.Login("1", "falsch"));
+            Assert.False(LoginForm.Instance.GetLogedIn);
+        }
 
-            Assert.False(login.GetLogedIn);
-            Assert.Single(boxes);
+        [Fact]
+        public void UnknownMemberIsRefused()
+        {
+            Assert.Single(Ui.Login("99", "admin"));
+            Assert.False(LoginForm.Instance.GetLogedIn);
         }
     }
 }

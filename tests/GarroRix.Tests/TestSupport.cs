@@ -151,6 +151,18 @@ namespace GarroRix.Tests
             return texts;
         }
 
+        /// <summary>
+        /// Logs in through the login window as a user would; returns the message boxes shown.
+        /// </summary>
+        public static List<string> Login(string number, string password)
+        {
+            LoginForm login = LoginForm.Instance;
+            Call(login, "LoginForm_Load", login, EventArgs.Empty);
+            Get<TextBox>(login, "tbMitgliedernummer").Text = number;
+            Get<TextBox>(login, "tbPasswort").Text = password;
+            return Dialogs(() => Click(login, "buttonAnmelden_Click"));
+        }
+
         private static string MessageText(Form box)
         {
             return string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
