@@ -34,8 +34,10 @@ CREATE TABLE IF NOT EXISTS mitglieder (
     M_ID INT NOT NULL PRIMARY KEY,
     M_NACHNAME VARCHAR(255) NOT NULL,
     M_VORNAME VARCHAR(255) NOT NULL,
-    M_GEBURT DATE NOT NULL,
-    M_MITGLIED_SEIT DATE NOT NULL,
+    -- Datumstext im Format Resources.FORMAT_TS_DE (dd.MM.yyyy), wie ihn MitgliederForm schreibt und
+    -- in seine Datumsfelder zurückliest
+    M_GEBURT VARCHAR(10) NOT NULL,
+    M_MITGLIED_SEIT VARCHAR(10) NOT NULL,
     M_PASSWORT VARCHAR(255) NULL,
     M_PERMISSION VARCHAR(50) NULL,
     M_EMAIL VARCHAR(100) NULL,
@@ -65,5 +67,5 @@ CREATE TABLE IF NOT EXISTS begehung (
 -- Mitglied 1 (Admin Verwalter), Passwort "admin", Berechtigung ADMIN
 INSERT IGNORE INTO mitglieder (M_ID, M_NACHNAME, M_VORNAME, M_GEBURT, M_MITGLIED_SEIT, M_PASSWORT, M_PERMISSION,
     M_EMAIL, M_TELEFON, M_PLZ, M_ORT, M_STRASSE, M_AKTIV, M_MALE, M_DELAY)
-VALUES (1, '6kmN6mdMLhL8vqNhk8jBsw==', 'DvwxBcuczubIG+NE5qGoDw==', '1970-01-01', '2010-01-01', 'idfD7DmRIWOLAK6BnHb33Q==', 'ADMIN',
+VALUES (1, '6kmN6mdMLhL8vqNhk8jBsw==', 'DvwxBcuczubIG+NE5qGoDw==', '01.01.1970', '01.01.2010', 'idfD7DmRIWOLAK6BnHb33Q==', 'ADMIN',
     '-', 0, 30159, 'Hannover', 'doro7mOQg7sxn06GHseS/w==', 1, 1, 0);

@@ -146,7 +146,7 @@ namespace de.talvitra.ixsaria.GarroRix
     }
 
     /// <summary>
-    /// SQL der Tabelle mitglieder (TbMitglieder). Datumswerte im Format Resources.FORMAT_TS_DE.
+    /// SQL der Tabelle mitglieder (TbMitglieder). Datumswerte als Text im Format Resources.FORMAT_TS_DE.
     /// </summary>
     public static class SqlFragments
     {
@@ -154,8 +154,8 @@ namespace de.talvitra.ixsaria.GarroRix
         public const string SqlWhereClause = " WHERE M_ID = @M_ID";
 
         private const string MemberValues =
-            "M_NACHNAME = @M_NACHNAME, M_VORNAME = @M_VORNAME, M_GEBURT = STR_TO_DATE(@M_GEBURT, '%d.%m.%Y')," +
-            " M_MITGLIED_SEIT = STR_TO_DATE(@M_MITGLIED_SEIT, '%d.%m.%Y'), M_PASSWORT = @M_PASSWORT, M_PERMISSION = @M_PERMISSION," +
+            "M_NACHNAME = @M_NACHNAME, M_VORNAME = @M_VORNAME, M_GEBURT = @M_GEBURT," +
+            " M_MITGLIED_SEIT = @M_MITGLIED_SEIT, M_PASSWORT = @M_PASSWORT, M_PERMISSION = @M_PERMISSION," +
             " M_EMAIL = @M_EMAIL, M_TELEFON = @M_TELEFON, M_PLZ = @M_PLZ, M_ORT = @M_ORT, M_STRASSE = @M_STRASSE," +
             " M_AKTIV = @M_AKTIV, M_MALE = @M_MALE, M_DELAY = @M_DELAY";
 

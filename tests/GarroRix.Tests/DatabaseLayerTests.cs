@@ -36,7 +36,7 @@ namespace GarroRix.Tests
 
             Assert.Equal("Fischer", Db.Decrypt(Db.Scalar("SELECT M_NACHNAME FROM mitglieder WHERE M_ID = 7")));
             Assert.NotEqual("Fischer", Db.Scalar("SELECT M_NACHNAME FROM mitglieder WHERE M_ID = 7"));
-            Assert.Equal(new DateTime(1981, 2, 3), Db.Scalar("SELECT M_GEBURT FROM mitglieder WHERE M_ID = 7"));
+            Assert.Equal("03.02.1981", Db.Scalar("SELECT M_GEBURT FROM mitglieder WHERE M_ID = 7"));
             DataRow row = Rows(ds => tb.SelectMitgliederByID(ds, "7")).Rows[0];
             Assert.Equal("Fritz", row[Resources.Database_TabelSpalteVorname]);
             Assert.Equal("geheim", row[Resources.Database_TabelSpaltePasswort]);

@@ -37,7 +37,7 @@ namespace GarroRix.Tests
 
         public static void AddMember(int id, string nachname, string vorname, string password, string permission, int delay)
         {
-            Exec("INSERT INTO mitglieder VALUES (@id, @n, @v, '1980-02-03', '2005-04-05', @p, @perm, '-', 0, 30159, 'Hannover', @s, 1, 1, @d)",
+            Exec("INSERT INTO mitglieder VALUES (@id, @n, @v, '03.02.1980', '05.04.2005', @p, @perm, '-', 0, 30159, 'Hannover', @s, 1, 1, @d)",
                 "@id", id, "@n", Crypt.Encrypt(nachname), "@v", Crypt.Encrypt(vorname), "@p", Crypt.Encrypt(password),
                 "@perm", permission, "@s", Crypt.Encrypt("Weg 1"), "@d", delay);
         }
@@ -128,6 +128,7 @@ namespace GarroRix.Tests
         {
             List<string> texts = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
+            Exception failure = null;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
@@ -141,13 +142,20 @@ namespace GarroRix.Tests
                         }
                         else if (form.Modal && onModal != null && handled.Add(form))
                         {
-                            onModal(form);
+                            // Outside the tick, so that message boxes the form opens are closed too
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                try { onModal(form); }
+                                catch (Exception ex) { failure = ex; form.Close(); }
+                            }));
                         }
                     }
                 };
                 timer.Start();
                 action();
             }
+            if (failure != null)
+                throw failure;
             return texts;
         }
 
@@ -161,6 +169,15 @@ namespace GarroRix.Tests
             Get<TextBox>(login, "tbMitgliedernummer").Text = number;
             Get<TextBox>(login, "tbPasswort").Text = password;
             return Dialogs(() => Click(login, "buttonAnmelden_Click"));
+        }
+
+        /// <summary>
+        /// Types the path into an open or save file dialog and presses its Open or Save button.
+        /// </summary>
+        public static void AcceptFile(Form dialog, string path)
+        {
+            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
         }
 
         private static string MessageText(Form box)
