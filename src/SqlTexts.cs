@@ -33,7 +33,7 @@ namespace de.talvitra.ixsaria.GarroRix
         private const string ReportFrom =
             " FROM begehung b JOIN gewaesser g ON g.G_ID = b.G_ID JOIN fischart f ON f.F_ID = b.F_ID" +
             " WHERE b.BG_DATUM > @VON AND b.BG_DATUM < @BIS AND b.G_ID LIKE @G_ID";
-        private const string ReportGroup = " b.G_ID, g.G_BEZEICHNUNG, f.F_BEZEICHNUNG ORDER BY G_NAME, F_NAME";
+        private const string ReportGroup = " b.G_ID, g.G_BEZEICHNUNG, f.F_BEZEICHNUNG ORDER BY";
 
         public static MySqlCommand TbBegehung_Delete(string ID)
         {
@@ -68,14 +68,14 @@ namespace de.talvitra.ixsaria.GarroRix
         public static MySqlCommand TbBegehung_Report1(string sDatumVon, string sDatumBis, string F_ID, string G_ID)
         {
             return SqlCommandText.Create(
-                "SELECT " + ReportColumns + ReportFrom + " AND b.F_ID LIKE @F_ID GROUP BY" + ReportGroup,
+                "SELECT " + ReportColumns + ReportFrom + " AND b.F_ID LIKE @F_ID GROUP BY" + ReportGroup + " G_NAME, F_NAME",
                 "@VON", sDatumVon, "@BIS", sDatumBis, "@F_ID", F_ID, "@G_ID", G_ID);
         }
 
         public static MySqlCommand TbBegehung_Report2(string M_ID, string sDatumVon, string sDatumBis, string F_ID, string G_ID)
         {
             return SqlCommandText.Create(
-                "SELECT b.M_ID AS K_Mitgliedsnummer, " + ReportColumns + ReportFrom + " AND b.F_ID LIKE @F_ID AND b.M_ID LIKE @M_ID GROUP BY b.M_ID," + ReportGroup,
+                "SELECT b.M_ID AS K_Mitgliedsnummer, " + ReportColumns + ReportFrom + " AND b.F_ID LIKE @F_ID AND b.M_ID LIKE @M_ID GROUP BY b.M_ID," + ReportGroup + " K_Mitgliedsnummer, G_NAME, F_NAME",
                 "@M_ID", M_ID, "@VON", sDatumVon, "@BIS", sDatumBis, "@F_ID", F_ID, "@G_ID", G_ID);
         }
 
@@ -83,7 +83,7 @@ namespace de.talvitra.ixsaria.GarroRix
         public static MySqlCommand TbBegehung_Report5(string M_ID, string sDatumVon, string sDatumBis, string F_ID, string G_ID)
         {
             return SqlCommandText.Create(
-                "SELECT b.M_ID AS K_Mitgliedsnummer, " + ReportColumns + ReportFrom + " AND b.M_ID LIKE @M_ID GROUP BY b.M_ID," + ReportGroup,
+                "SELECT b.M_ID AS K_Mitgliedsnummer, " + ReportColumns + ReportFrom + " AND b.M_ID LIKE @M_ID GROUP BY b.M_ID," + ReportGroup + " K_Mitgliedsnummer, G_NAME, F_NAME",
                 "@M_ID", M_ID, "@VON", sDatumVon, "@BIS", sDatumBis, "@G_ID", G_ID);
         }
 

@@ -183,7 +183,7 @@ namespace GarroRix.Tests
         private static string MessageText(Form box)
         {
             return string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)));
+                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t)));
         }
     }
 }
