@@ -51,6 +51,8 @@ namespace de.talvitra.ixsaria.GarroRix
                 try
                 {
                     SelectedTable = TableName;
+                    // Vor dem Neuladen lösen, damit das Grid die neu gelesenen Zeilen bindet
+                    dataGridView.DataSource = null;
                     // Eine Tabelle lesen
                     if (DB.SelectTable(TableName, ds))
                     {

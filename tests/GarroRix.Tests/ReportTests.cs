@@ -46,7 +46,9 @@ namespace GarroRix.Tests
 
         private string[] Shown(params string[] columns)
         {
-            DataTable table = (DataTable)Control<DataGridView>("dataGridReport").DataSource;
+            DataGridView grid = Control<DataGridView>("dataGridReport");
+            DataTable table = (DataTable)grid.DataSource;
+            Assert.Equal(table.Rows.Count, grid.Rows.Count);
             return table.Rows.Cast<DataRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r[c])))).ToArray();
         }
 

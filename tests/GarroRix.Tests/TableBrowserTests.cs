@@ -30,9 +30,12 @@ namespace GarroRix.Tests
             return Ui.Get<UCDataGridView>(form, "adGridViewTabelle");
         }
 
+        // The rows the grid shows, besides its row for a new entry
         private static DataTable Shown(UCDataGridView grid)
         {
-            return (DataTable)grid.dataGridView.DataSource;
+            DataTable table = (DataTable)grid.dataGridView.DataSource;
+            Assert.Equal(table.Rows.Count, grid.dataGridView.Rows.Count - 1);
+            return table;
         }
 
         private static DataRow Select(UCDataGridView grid, int index)
