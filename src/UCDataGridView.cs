@@ -187,7 +187,10 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 return;
             }
-            ((DataRowView)dataGridView.SelectedRows[0].DataBoundItem).Row.Delete();
+            DataRow row = ((DataRowView)dataGridView.SelectedRows[0].DataBoundItem).Row;
+            // Erst lösen, dann löschen: das Grid zeigt bis zum Neuladen keine sich ändernde Tabelle
+            dataGridView.DataSource = null;
+            row.Delete();
             DB.UpdateTable(SelectedTable, ds.Tables[1]);
             Init(SelectedTable);
         }
