@@ -18,7 +18,7 @@ namespace com.talvitra.logger
             get { return instance; }
         }
 
-        public string LogFile { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GarroRix.log");
+        private readonly string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GarroRix.log");
 
         private Logger()
         {
@@ -30,7 +30,7 @@ namespace com.talvitra.logger
             string line = string.Format("{0:yyyy-MM-dd HH:mm:ss} [{1}] {2}: {3}: {4}", DateTime.Now, state, source, title, message);
             lock (lockThis)
             {
-                File.AppendAllText(LogFile, line + Environment.NewLine);
+                File.AppendAllText(logFile, line + Environment.NewLine);
             }
         }
     }

@@ -68,12 +68,6 @@ namespace Microsoft.Reporting.WinForms
         public ZoomMode ZoomMode { get; set; }
         public int ZoomPercent { get; set; }
 
-        /// <summary>The text RefreshReport shows.</summary>
-        public string ReportText
-        {
-            get { return output.Text; }
-        }
-
         public void Reset()
         {
             LocalReport = new LocalReport();

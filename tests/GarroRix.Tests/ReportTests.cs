@@ -54,7 +54,7 @@ namespace GarroRix.Tests
 
         private string Viewer()
         {
-            return Control<ReportViewer>("reportViewer").ReportText;
+            return Control<ReportViewer>("reportViewer").Controls[0].Text;
         }
 
         [Fact]
