@@ -138,10 +138,9 @@ namespace de.talvitra.ixsaria.GarroRix
                     return false;
                 }
 
-                // A new connection object replaces the field, so the InfoMessage and StateChange
-                // handlers attached in the constructor are no longer on the connection used
-                // afterwards.
-                connection = new MySqlConnection(sqlProperties.GetConnectionString());
+                // The connection from the constructor is reused with the loaded settings, so its
+                // InfoMessage and StateChange handlers stay attached.
+                connection.ConnectionString = sqlProperties.GetConnectionString();
                 connection.Open();
 
                 if (eventDatabaseMessage != null)

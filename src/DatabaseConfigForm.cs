@@ -23,14 +23,18 @@ namespace de.talvitra.ixsaria.GarroRix
 		}
 
 		/// <summary>
-		/// Only designer-created components are disposed here. The message listener is detached in
-		/// the finalizer instead.
+		/// Disposes the designer-created components and detaches the message listener, so the
+		/// settings singleton no longer holds this form.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing && m_AppConfig != null)
+			{
+				m_AppConfig.RemoveMessageListener(AppConfig_ConfigValueChange);
 			}
 			base.Dispose(disposing);
 		}
@@ -419,10 +423,13 @@ namespace de.talvitra.ixsaria.GarroRix
 					{
 						#region en.MessageStyle.ForeGroundMode_DarkRed
 						case en.MessageStyle.ForeGroundMode_DarkRed:
+							selectionColor = rtbMessageField.SelectionColor;
+							rtbMessageField.SelectionColor = System.Drawing.Color.DarkRed;
 							rtbMessageField.AppendText( newValue );
 							// A bare "\r" ends this entry, so the next message starts on a new
 							// line.
 							rtbMessageField.AppendText( "\r" );
+							rtbMessageField.SelectionColor = selectionColor;
 							break;
 						#endregion
 						#region en.MessageStyle.ForeGroundMode_StandardColor

@@ -33,7 +33,8 @@ namespace de.talvitra.ixsaria.GarroRix
 
         private void menuItemDatenbank_Click(object sender, EventArgs e)
         {
-            new DatabaseConfigForm().ShowDialog();
+            using (DatabaseConfigForm dbConfig = new DatabaseConfigForm())
+                dbConfig.ShowDialog();
         }
 
         private void InitializeComponent()

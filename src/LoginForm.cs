@@ -214,6 +214,7 @@ namespace de.talvitra.ixsaria.GarroRix
 				nP.OnMessage += new MainForm.TextChangedHandler(LoginForm_OnMessage);
 				nP.ShowDialog();
 				nP.OnMessage -= new MainForm.TextChangedHandler(LoginForm_OnMessage);
+				nP.Dispose();
 		}
 		String newPasswort = String.Empty;
 		private void LoginForm_OnMessage(String message)
@@ -270,6 +271,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             DatabaseConfigForm dbConfig = new DatabaseConfigForm();
             dbConfig.ShowDialog();
+            dbConfig.Dispose();
         }
 
 		/// <summary>
@@ -291,6 +293,9 @@ namespace de.talvitra.ixsaria.GarroRix
 				else
 				{
 						LoginForm_OnMessage();
+						// Ohne neues Passwort geschlossen: das alte bleibt
+						if (newPasswort == String.Empty)
+								return;
 				}
 			
             this.isLogedIn = false;

@@ -289,7 +289,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.dateTimePickerEintritt.CustomFormat = "dd.MM.yyyy";
             this.dateTimePickerEintritt.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePickerEintritt.Location = new System.Drawing.Point(110, 32);
-            this.dateTimePickerEintritt.MaxDate = new System.DateTime(2021, 12, 31, 0, 0, 0, 0);
+            this.dateTimePickerEintritt.MaxDate = System.Windows.Forms.DateTimePicker.MaximumDateTime;
             this.dateTimePickerEintritt.MinDate = new System.DateTime(1910, 1, 1, 0, 0, 0, 0);
             this.dateTimePickerEintritt.Name = "dateTimePickerEintritt";
             this.dateTimePickerEintritt.Size = new System.Drawing.Size(112, 20);

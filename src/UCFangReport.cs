@@ -692,13 +692,12 @@ namespace de.talvitra.ixsaria.GarroRix
                             // For a USER login with no member chosen, the end date is pulled back
                             // by the login's delay days. The step runs after the +1 day above. For
                             // example, with a picker value of 31.03 and a delay of 14, the end
-                            // date becomes 01.04 and then 18.03. The shifted value is also written
-                            // back into dateTimePickerTo, so the picker shows it and the next
-                            // click starts from it.
+                            // date becomes 01.04 and then 18.03. Only the query gets the shifted
+                            // value; the picker keeps the chosen date, so every click starts from
+                            // it.
                             dtDateToValue = dtDateToValue.AddDays(-ddelays);
 
                             mReportSelDateTo = dtDateToValue.ToString();
-                            dateTimePickerTo.Value = dtDateToValue;
                         }
                     }
                     catch (System.Exception err)
@@ -722,11 +721,11 @@ namespace de.talvitra.ixsaria.GarroRix
                 && (checkBoxPowerFilter.Checked == false))
             {                  
 
-                if (comboFischart.SelectedItem.ToString().Equals(Resources.NoSelected))
+                if (comboFischart.SelectedItem.ToString().Equals(Resources.NoSelected) && comboFischart.Items.Count > 1)
                 {
                     // Index 0 is always the NoSelected entry, because OnCreateReportForm adds it
-                    // first. Index 1 is therefore the first species. This report is never run for
-                    // all species, and it needs at least one species loaded.
+                    // first. Index 1 is therefore the first species. This report runs for all
+                    // species only when no species is stored.
                     comboFischart.SelectedIndex = 1;
                     sFIndex = ComboFischartSelected();
                 }
@@ -977,12 +976,11 @@ namespace de.talvitra.ixsaria.GarroRix
             try
             {
                 saveFileDialog1.Title = Resources.Export;
-                saveFileDialog1.ShowDialog();
+                // A cancelled dialog writes nothing, even when an earlier save left its name.
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                    return;
 
                 string filename = saveFileDialog1.FileName;
-                // FileName stays empty when the first dialog is cancelled, so nothing is written.
-                // After an earlier save, a cancel leaves the previous name, and the export runs
-                // again to that file.
                 if (filename != string.Empty)
                 {
                     // The whole current DataSet is exported, not just the grid view, so column

@@ -207,12 +207,11 @@ namespace de.talvitra.ixsaria.GarroRix
                     sJahr = sspl[0].Replace("Y=", String.Empty);
                     try
                     {
-                        // Convert.ToInt32 reports bad text with FormatException, not
-                        // InvalidCastException, so a non-numeric year escapes this catch and stops
-                        // the whole file in the caller.
+                        // Convert.ToInt32 reports bad text with FormatException; the line is then
+                        // rejected and the file read on.
                         iJahr = Convert.ToInt32(sJahr);
                     }
-                    catch (InvalidCastException)
+                    catch (FormatException)
                     {
                         weLogger.LogMessage(this, Logger.STATE.Fatal, "UCIxsariaImport", ResourceStrings.LookupString(-1298660542) + iZeile.ToString() + ResourceStrings.LookupString(-1298660545));
                         return false;
@@ -231,7 +230,7 @@ namespace de.talvitra.ixsaria.GarroRix
                     {
                         iStundeDezimalJahr = Convert.ToInt32(sBegehungsArt);
                     }
-                    catch (InvalidCastException)
+                    catch (FormatException)
                     {
                         weLogger.LogMessage(this, Logger.STATE.Fatal, "UCIxsariaImport", ResourceStrings.LookupString(-1298660542) + iZeile.ToString() + ResourceStrings.LookupString(-1298660593));
                         return false;
@@ -265,8 +264,8 @@ namespace de.talvitra.ixsaria.GarroRix
                     // date of the previous record".
                     sDatum = "1299";
                 }
-                //Haben wir ein richtiges Datum?
-                if (sDatum.Length != 4)
+                //Haben wir ein richtiges Datum? "1299" nimmt das Datum des vorigen Satzes, wenn es eines gibt.
+                if (sDatum.Length != 4 || (sDatum.Equals("1299") && sBEH_DATUM != String.Empty))
                 {
                     if (sDatum.Equals("1299"))
                     {
@@ -408,8 +407,8 @@ namespace de.talvitra.ixsaria.GarroRix
         }
         /// <summary>
         /// Parses count, length, weight and age from columns 3 to 6. An empty or zero count becomes
-        /// 1, a missing length or weight becomes 0. The result is always true, and a parse error is
-        /// only logged.
+        /// 1, a missing length or weight becomes 0. A value that is no number is logged and the
+        /// result is false, so the line is not taken.
         /// </summary>
         private bool SetDatenZeile(string[] sspl, int iZeile)
         {
@@ -488,19 +487,16 @@ namespace de.talvitra.ixsaria.GarroRix
                 //=======================================
                 //---Letzte Zeile
                 //=======================================
-                sLaenge = Convert.ToString(dGew);
-                // Length, count and weight are assigned crosswise: sLaenge gets the weight,
-                // sAnzahl the length, sGewicht the count. SetTable and the grid read these fields
-                // by name, so reordering them changes which column each value lands in.
-                sAnzahl = Convert.ToString(iLaenge);
-                sGewicht = Convert.ToString(iAnz);
+                sLaenge = Convert.ToString(iLaenge);
+                sAnzahl = Convert.ToString(iAnz);
+                sGewicht = Convert.ToString(dGew);
                 return true;
             }
-            catch (InvalidCastException)
+            catch (FormatException)
             {
                 weLogger.LogMessage(this, Logger.STATE.Fatal, "UCIxsariaImport", ResourceStrings.LookupString(-1298660542) + iZeile.ToString() + ResourceStrings.LookupString(-1298596281));
             }
-            return true;
+            return false;
         }
         /// <param name="iZeile">Zeile in der Eingabedatei</param>
         private bool SetTable(int iZeile)
@@ -628,7 +624,7 @@ namespace de.talvitra.ixsaria.GarroRix
             }
 
             //Lesen der Textdatei
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openFileDialog1 = this.openFileDialog1;
             DialogResult DR = DialogResult.None;
             DR = openFileDialog1.ShowDialog();
             try

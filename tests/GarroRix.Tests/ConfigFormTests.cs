@@ -45,6 +45,18 @@ namespace GarroRix.Tests
         }
 
         [Fact]
+        public void ClosedSettingsWindowLeavesNoListenerBehind()
+        {
+            Func<int> listeners = () => Ui.Get<Delegate>(ConnectionSettings.GetInstance(), "configValueListeners").GetInvocationList().Length;
+            int before = listeners();
+
+            Ui.Dialogs(() => Ui.Click(LoginForm.Instance, "menuItemDatenbankKonfig_Click"), dialog => dialog.Close());
+            Ui.Dialogs(() => Ui.Click(new HauptFenster(), "menuItemDatenbank_Click"), dialog => dialog.Close());
+
+            Assert.Equal(before, listeners());
+        }
+
+        [Fact]
         public void TestReportsTheConnection()
         {
             Ui.Get<Button>(form, "cbbDatabaseConnectionTest").PerformClick();

@@ -72,6 +72,15 @@ namespace GarroRix.Tests
         }
 
         [Fact]
+        public void WithoutStoredSpeciesReport1AnswersWithItsMessage()
+        {
+            Db.Exec("DELETE FROM fischart");
+            Open("1", "admin");
+
+            Assert.Equal(new[] { Resources.Error_DataWasNotChanged, Resources.NoData }, Bericht());
+        }
+
+        [Fact]
         public void MemberBoxChoosesReport5Report1OrReport2()
         {
             Open("1", "admin");
@@ -140,11 +149,15 @@ namespace GarroRix.Tests
         [Fact]
         public void UserSeesOnlyItsOwnNumberAndAnEndDateMovedBackByItsDelay()
         {
+            Db.AddCatch(2, 1, 1, DateTime.Today.AddDays(-15).ToString("yyyy-MM-dd"), 1);
+            Db.AddCatch(2, 1, 1, DateTime.Today.AddDays(-5).ToString("yyyy-MM-dd"), 7);
             Open("2", "bert");
 
             Assert.Equal(new object[] { Resources.NoSelected, "2" }, Control<ComboBox>("comboMember").Items.Cast<object>());
             Assert.Empty(Bericht());
-            Assert.Equal(DateTime.Today.AddDays(1 - 10), Control<DateTimePicker>("dateTimePickerTo").Value.Date);
+            Assert.Empty(Bericht());
+            Assert.Equal(new[] { "Ihme|Hecht|4", "Leine|Hecht|6" }, Shown("G_NAME", "F_NAME", "BG_ANZAHL"));
+            Assert.Equal(DateTime.Today, Control<DateTimePicker>("dateTimePickerTo").Value.Date);
         }
     }
 }

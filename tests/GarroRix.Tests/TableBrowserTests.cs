@@ -98,6 +98,10 @@ namespace GarroRix.Tests
             });
             Assert.Single(boxes);
             Assert.Empty(Ui.Login("3", "fisch"));
+
+            // Closed without a new password: the old one stays
+            Assert.Empty(Ui.Dialogs(() => Ui.Click(login, "ButtonPasswortAendern_Click"), passwordForm => passwordForm.Close()));
+            Assert.Empty(Ui.Login("3", "fisch"));
         }
 
         [Fact]
@@ -108,10 +112,12 @@ namespace GarroRix.Tests
             Ui.Dialogs(() => Ui.Click(grid, "updateToolStripMenuItem_Click"), memberForm =>
             {
                 Assert.Equal("Berg", Ui.Get<TextBox>(memberForm, "textBoxNachname").Text);
+                Ui.Get<DateTimePicker>(memberForm, "dateTimePickerEintritt").Value = new DateTime(2024, 3, 1);
                 Fill(memberForm, new Dictionary<string, string> { { "textBoxStadt", "Laatzen" } });
             });
 
             Assert.Equal("Laatzen", Db.Scalar("SELECT M_ORT FROM mitglieder WHERE M_ID = 2"));
+            Assert.Equal("01.03.2024", Db.Scalar("SELECT M_MITGLIED_SEIT FROM mitglieder WHERE M_ID = 2"));
             Assert.Equal("Bert", Db.Decrypt(Db.Scalar("SELECT M_VORNAME FROM mitglieder WHERE M_ID = 2")));
         }
 
