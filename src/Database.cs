@@ -340,31 +340,31 @@ namespace de.talvitra.ixsaria.GarroRix
                 return nReturn;
             }
 
-            // Any failure from this first open is ignored here, and a failed Fill below throws out
-            // of the method instead of returning -1.
-            OpenDB();
-            // The adapter field is replaced here, so the RowUpdated handler attached in the
-            // constructor no longer receives events for this or later updates.
-            adapter = new MySqlDataAdapter("SELECT * FROM " + QuoteIdentifier(tableName), connection);
-            MySqlCommandBuilder mySqlCommandBuilder = new MySqlCommandBuilder(adapter);
-
-            // The member table is encrypted in the caller's DataTable before Fill and Update, so
-            // the caller's rows hold ciphertext after this call returns.
-            if (tableName.Equals("mitglieder"))
-            {
-                if (!encryptor.EncryptDataTableMitglieder(dt))
-                    return nReturn;
-            }
-
-            // Fill merges the current server rows into dt by primary key, which gives the command
-            // builder a schema to build insert, update and delete commands from.
-            adapter.Fill(dt);
-            // Reading the insert command text makes the command builder generate its commands now,
-            // before Update needs them.
-            _ = mySqlCommandBuilder.GetInsertCommand().CommandText;
-
             try
             {
+                // Any failure from this first open is ignored here; a failed Fill below is caught and
+                // returns -1, and the connection is closed in finally.
+                OpenDB();
+                // The adapter field is replaced here, so the RowUpdated handler attached in the
+                // constructor no longer receives events for this or later updates.
+                adapter = new MySqlDataAdapter("SELECT * FROM " + QuoteIdentifier(tableName), connection);
+                MySqlCommandBuilder mySqlCommandBuilder = new MySqlCommandBuilder(adapter);
+
+                // The member table is encrypted in the caller's DataTable before Fill and Update, so
+                // the caller's rows hold ciphertext after this call returns.
+                if (tableName.Equals("mitglieder"))
+                {
+                    if (!encryptor.EncryptDataTableMitglieder(dt))
+                        return nReturn;
+                }
+
+                // Fill merges the current server rows into dt by primary key, which gives the command
+                // builder a schema to build insert, update and delete commands from.
+                adapter.Fill(dt);
+                // Reading the insert command text makes the command builder generate its commands now,
+                // before Update needs them.
+                _ = mySqlCommandBuilder.GetInsertCommand().CommandText;
+
                 if (OpenDB())
                 {
                     // Update returns the number of rows the server applied. A value of -1 means
