@@ -50,7 +50,7 @@ namespace de.talvitra.ixsaria.GarroRix
         }
         public string GetDataSetName
         {
-            get { return ErrorTexts.OkCaption; }
+            get { return SqlBegehung.TableName; }
         }
         public bool DeleteBegehung(string ID)
         {
@@ -58,7 +58,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Delete(ID);
+                    mySqlCMD = SqlBegehung.TbBegehung_Delete(ID);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -89,7 +89,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Insert(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM, BG_LAENGE, BG_GEWICHT, BG_ANZAHL, BG_BEMERKUNG);
+                    mySqlCMD = SqlBegehung.TbBegehung_Insert(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM, BG_LAENGE, BG_GEWICHT, BG_ANZAHL, BG_BEMERKUNG);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -121,7 +121,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Select(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM);
+                    mySqlCMD = SqlBegehung.TbBegehung_Select(M_ID, G_ID, F_ID, BG_JAHR, BG_DATUM);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -152,7 +152,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -164,11 +164,11 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (MySqlConn.OpenDB())
                 {
                     if (iReportNr == 1)
-                    { mySqlCMD = ErrorTexts.TbBegehung_Report1(sDatumVon, sDatumBis, F_ID, G_ID); }
+                    { mySqlCMD = SqlBegehung.TbBegehung_Report1(sDatumVon, sDatumBis, F_ID, G_ID); }
                     else if (iReportNr == 2)
-                    { mySqlCMD = ErrorTexts.TbBegehung_Report2(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
+                    { mySqlCMD = SqlBegehung.TbBegehung_Report2(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
                     else if (iReportNr == 5)
-                    { mySqlCMD = ErrorTexts.TbBegehung_Report5(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
+                    { mySqlCMD = SqlBegehung.TbBegehung_Report5(M_ID, sDatumVon, sDatumBis, F_ID, G_ID); }
 
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
@@ -199,7 +199,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -207,7 +207,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Report3(sYear);
+                    mySqlCMD = SqlBegehung.TbBegehung_Report3(sYear);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -240,7 +240,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -248,7 +248,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Report4(sYear);
+                    mySqlCMD = SqlBegehung.TbBegehung_Report4(sYear);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -297,7 +297,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -305,7 +305,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report4();
+                    mySqlCMD.CommandText = SqlBegehung.TbBegehung_Report4();
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -350,7 +350,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -358,7 +358,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Report4(sYear);
+                    mySqlCMD = SqlBegehung.TbBegehung_Report4(sYear);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -388,7 +388,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -396,7 +396,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = ErrorTexts.TbBegehung_Report4();
+                    mySqlCMD.CommandText = SqlBegehung.TbBegehung_Report4();
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -426,7 +426,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && ev_TbBegehungMessage != null)
             {
-                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + ErrorTexts.ErrorCaption);
+                ev_TbBegehungMessage(this, "Error (SQL timerProgress_Tick) " + SqlBegehung.DataSetIsNull);
                 return false;
             }
 
@@ -434,7 +434,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD = ErrorTexts.TbBegehung_Report4(sVonYear, sBisYear, sG_ID);
+                    mySqlCMD = SqlBegehung.TbBegehung_Report4(sVonYear, sBisYear, sG_ID);
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -476,7 +476,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlADP = new MySqlDataAdapter(ErrorTexts.TbBegehung_Select(M_ID, BG_DATUM, year));
+                    mySqlADP = new MySqlDataAdapter(SqlBegehung.TbBegehung_Select(M_ID, BG_DATUM, year));
                     mySqlADP.SelectCommand.Connection = MySqlConn.GetConnection;
                     new MySqlCommandBuilder(mySqlADP);
                     mySqlADP.Fill(dt);
@@ -507,7 +507,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             dt = new DataTable();
             dt.Clear();
-            dt.TableName = ErrorTexts.OkCaption;
+            dt.TableName = SqlBegehung.TableName;
             dt.Columns.Add(new DataColumn("ID", Type.GetType("System.Int32")));
             dt.Columns.Add(new DataColumn("M_ID", Type.GetType("System.Int32")));
             dt.Columns.Add(new DataColumn("G_ID", Type.GetType("System.Int32")));
@@ -642,13 +642,13 @@ namespace de.talvitra.ixsaria.GarroRix
         }
         public string GetDataSetName
         {
-            get { return CaptionTexts.HelpCaption; }
+            get { return SqlFischart.TableName; }
         }
         public bool SelectFischart(DataSet ds)
         {
             if (ds == null && ev_TbFischartMessage != null)
             {
-                ev_TbFischartMessage(this, "Error (Select Fischart) " + CaptionTexts.SaveCaption);
+                ev_TbFischartMessage(this, "Error (Select Fischart) " + SqlFischart.DataSetIsNull);
                 return false;
             }
 
@@ -656,7 +656,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = CaptionTexts.TbFischart_Select();
+                    mySqlCMD.CommandText = SqlFischart.TbFischart_Select();
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;
@@ -727,13 +727,13 @@ namespace de.talvitra.ixsaria.GarroRix
         }
         public string GetDataSetName
         {
-            get { return PromptTexts.PromptText; }
+            get { return SqlGewaesser.TableName; }
         }
         public bool SelectGewaesser(DataSet ds)
         {
             if (ds == null && ev_TbGewaesserMessage != null)
             {
-                ev_TbGewaesserMessage(this, "Error (Load_TB_Gewaesser) " + PromptTexts.TitleText);
+                ev_TbGewaesserMessage(this, "Error (Load_TB_Gewaesser) " + SqlGewaesser.DataSetIsNull);
                 return false;
             }
 
@@ -741,7 +741,7 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (MySqlConn.OpenDB())
                 {
-                    mySqlCMD.CommandText = PromptTexts.TbGewaesser_Select();
+                    mySqlCMD.CommandText = SqlGewaesser.TbGewaesser_Select();
                     mySqlCMD.Connection = MySqlConn.GetConnection;
                     mySqlCMD.CommandTimeout = MySqlConn.GetTimeout;
                     mySqlCMD.CommandType = CommandType.Text;

@@ -21,10 +21,10 @@ namespace de.talvitra.ixsaria.GarroRix
     /// <summary>
     /// SQL der Tabelle begehung (TbBegehung).
     /// </summary>
-    public static class ErrorTexts
+    public static class SqlBegehung
     {
-        public const string OkCaption = "begehung";
-        public const string ErrorCaption = "DataSet ist null";
+        public const string TableName = "begehung";
+        public const string DataSetIsNull = "DataSet ist null";
 
         // Summe der Fänge je Gewässer und Fischart im Zeitraum; G_ID, F_ID und M_ID werden mit LIKE
         // verglichen, so dass Resources.AllFischart ("%") für alle steht.
@@ -120,10 +120,10 @@ namespace de.talvitra.ixsaria.GarroRix
     /// <summary>
     /// SQL der Tabelle fischart (TbFischart).
     /// </summary>
-    public static class CaptionTexts
+    public static class SqlFischart
     {
-        public const string HelpCaption = "fischart";
-        public const string SaveCaption = "DataSet ist null";
+        public const string TableName = "fischart";
+        public const string DataSetIsNull = "DataSet ist null";
 
         public static string TbFischart_Select()
         {
@@ -134,10 +134,10 @@ namespace de.talvitra.ixsaria.GarroRix
     /// <summary>
     /// SQL der Tabelle gewaesser (TbGewaesser).
     /// </summary>
-    public static class PromptTexts
+    public static class SqlGewaesser
     {
-        public const string PromptText = "gewaesser";
-        public const string TitleText = "DataSet ist null";
+        public const string TableName = "gewaesser";
+        public const string DataSetIsNull = "DataSet ist null";
 
         public static string TbGewaesser_Select()
         {
@@ -148,9 +148,9 @@ namespace de.talvitra.ixsaria.GarroRix
     /// <summary>
     /// SQL der Tabelle mitglieder (TbMitglieder). Datumswerte als Text im Format Resources.FORMAT_TS_DE.
     /// </summary>
-    public static class SqlFragments
+    public static class SqlMitglieder
     {
-        public const string SqlTableName = "mitglieder";
+        public const string TableName = "mitglieder";
         public const string SqlWhereClause = " WHERE M_ID = @M_ID";
 
         private const string MemberValues =
@@ -159,14 +159,14 @@ namespace de.talvitra.ixsaria.GarroRix
             " M_EMAIL = @M_EMAIL, M_TELEFON = @M_TELEFON, M_PLZ = @M_PLZ, M_ORT = @M_ORT, M_STRASSE = @M_STRASSE," +
             " M_AKTIV = @M_AKTIV, M_MALE = @M_MALE, M_DELAY = @M_DELAY";
 
-        public static MySqlCommand BuildColumnClause(string mid)
+        public static MySqlCommand BuildSelectByIdStatement(string mid)
         {
             return SqlCommandText.Create(
                 "SELECT M_ID, M_NACHNAME, M_VORNAME, M_PASSWORT, M_PERMISSION, M_AKTIV, M_DELAY FROM mitglieder" + SqlWhereClause,
                 "@M_ID", mid);
         }
 
-        public static string GetEmptyClause()
+        public static string GetSelectStatement()
         {
             return "SELECT M_ID AS K_Mitgliedsnummer, mitglieder.* FROM mitglieder ORDER BY M_ID";
         }
@@ -185,7 +185,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 mid, nachname, vorname, gebdate, mdate, passwd, permission, mail, telefon, plz, ort, strasse, active, male, delay);
         }
 
-        public static MySqlCommand BuildEqualsClause(string newpasswd, string mid)
+        public static MySqlCommand BuildChangePasswortStatement(string newpasswd, string mid)
         {
             return SqlCommandText.Create("UPDATE mitglieder SET M_PASSWORT = @M_PASSWORT" + SqlWhereClause, "@M_PASSWORT", newpasswd, "@M_ID", mid);
         }

@@ -80,7 +80,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             get
             {
-                return SqlFragments.SqlTableName;
+                return SqlMitglieder.TableName;
             }
         }
 
@@ -89,7 +89,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && TbMitgliederMessage != null)
             {
-                TbMitgliederMessage(this, "DataSet ist null\n\n" + SqlFragments.SqlWhereClause);
+                TbMitgliederMessage(this, "DataSet ist null\n\n" + SqlMitglieder.SqlWhereClause);
                 return false;
             }
             try
@@ -98,7 +98,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC = SqlFragments.BuildColumnClause(mid);
+                    myC = SqlMitglieder.BuildSelectByIdStatement(mid);
                     // Die aktuelle DB-Connection verbinden
                     myC.Connection = DB.GetConnection;
                     // Setzen des SQL Commandtimeout
@@ -135,7 +135,7 @@ namespace de.talvitra.ixsaria.GarroRix
         {
             if (ds == null && TbMitgliederMessage != null)
             {
-                TbMitgliederMessage(this, "DataSet ist null\n\n" + SqlFragments.SqlWhereClause);
+                TbMitgliederMessage(this, "DataSet ist null\n\n" + SqlMitglieder.SqlWhereClause);
                 return false;
             }
             try
@@ -144,7 +144,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC.CommandText = SqlFragments.GetEmptyClause();
+                    myC.CommandText = SqlMitglieder.GetSelectStatement();
                     // Die aktuelle DB-Connection verbinden
                     myC.Connection = DB.GetConnection;
                     // Setzen des SQL Commandtimeout
@@ -205,7 +205,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC = SqlFragments.BuildUpdateStatement(
+                    myC = SqlMitglieder.BuildUpdateStatement(
                         mid,
                         nachname,
                         vorname,
@@ -277,7 +277,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC = SqlFragments.BuildInsertStatement(
+                    myC = SqlMitglieder.BuildInsertStatement(
                         mid,
                         nachname,
                         vorname,
@@ -330,7 +330,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (DB.OpenDB())
                 {
                     // Das CommandText Attribut setzen
-                    myC = SqlFragments.BuildEqualsClause(
+                    myC = SqlMitglieder.BuildChangePasswortStatement(
                         newpasswd, mid
                         );
                     // Die aktuelle DB-Connection verbinden

@@ -132,7 +132,7 @@ namespace de.talvitra.ixsaria.GarroRix
         /// </summary>
         private bool SelectGewaesser()
         {
-            dsGewaesser = new DataSet(PromptTexts.PromptText);
+            dsGewaesser = new DataSet(SqlGewaesser.TableName);
             if (this.tbGewaesser.SelectGewaesser(dsGewaesser))
             {
                 return true;
@@ -144,7 +144,7 @@ namespace de.talvitra.ixsaria.GarroRix
         /// </summary>
         private bool SelectFischart()
         {
-            dsFischart = new DataSet(CaptionTexts.HelpCaption);
+            dsFischart = new DataSet(SqlFischart.TableName);
             if (this.tbFischart.SelectFischart(dsFischart))
             {
                 return true;
