@@ -206,14 +206,14 @@ namespace de.talvitra.ixsaria.GarroRix
 				ud.RemoveMessageListener(new ConnectionSettings.MessageHandler(Logger_OnMessage));
         }
 		
-		private void LoginForm_OnMessage()
+		private void NeuesPasswortAbfragen()
 		{
 				newPasswort = String.Empty;
 				
-				MainForm nP = new MainForm();
-				nP.OnMessage += new MainForm.TextChangedHandler(LoginForm_OnMessage);
+				PasswortForm nP = new PasswortForm();
+				nP.OnMessage += new PasswortForm.TextChangedHandler(LoginForm_OnMessage);
 				nP.ShowDialog();
-				nP.OnMessage -= new MainForm.TextChangedHandler(LoginForm_OnMessage);
+				nP.OnMessage -= new PasswortForm.TextChangedHandler(LoginForm_OnMessage);
 				nP.Dispose();
 		}
 		String newPasswort = String.Empty;
@@ -292,7 +292,7 @@ namespace de.talvitra.ixsaria.GarroRix
 				}
 				else
 				{
-						LoginForm_OnMessage();
+						NeuesPasswortAbfragen();
 						// Ohne neues Passwort geschlossen: das alte bleibt
 						if (newPasswort == String.Empty)
 								return;

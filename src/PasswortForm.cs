@@ -6,7 +6,7 @@ namespace de.talvitra.ixsaria.GarroRix
     /// <summary>
     /// Dialog zur Eingabe eines neuen Passworts (aus dem Anmeldefenster).
     /// </summary>
-    public class MainForm : Form
+    public class PasswortForm : Form
     {
         public delegate void TextChangedHandler(string message);
         public event TextChangedHandler OnMessage;
@@ -15,7 +15,7 @@ namespace de.talvitra.ixsaria.GarroRix
         private TextBox tbNeuesPasswort;
         private Button buttonOk;
 
-        public MainForm()
+        public PasswortForm()
         {
             InitializeComponent();
         }
