@@ -39,7 +39,7 @@ namespace de.talvitra.ixsaria.GarroRix
 
         //*****************
         // Events
-        private void cbTableSelection_SelectedValueChanged(object sender, EventArgs e)
+        private void cbTableSelection_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Fallback when the selected text matches no case. It is also the table for index 0,
             // which the form selects on load.
@@ -180,7 +180,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.cbTableSelection.Name = "cbTableSelection";
             this.cbTableSelection.Size = new System.Drawing.Size(275, 21);
             this.cbTableSelection.TabIndex = 0;
-            this.cbTableSelection.SelectedIndexChanged += new System.EventHandler(this.cbTableSelection_SelectedValueChanged);
+            this.cbTableSelection.SelectedIndexChanged += new System.EventHandler(this.cbTableSelection_SelectedIndexChanged);
             // 
             // btnPrint
             // 

@@ -528,7 +528,7 @@ namespace de.talvitra.ixsaria.GarroRix
 			this.tbPasswort.PasswordChar = '*';
 			this.tbPasswort.Size = new System.Drawing.Size(148, 20);
 			this.tbPasswort.TabIndex = 1;
-			this.tbPasswort.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbPasswort_DoubleClick);
+			this.tbPasswort.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbPasswort_KeyDown);
 			// 
 			// tbMitgliedernummer
 			// 
@@ -537,7 +537,7 @@ namespace de.talvitra.ixsaria.GarroRix
 			this.tbMitgliedernummer.Name = "tbMitgliedernummer";
 			this.tbMitgliedernummer.Size = new System.Drawing.Size(148, 20);
 			this.tbMitgliedernummer.TabIndex = 0;
-			this.tbMitgliedernummer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbMitgliedernummer_DoubleClick);
+			this.tbMitgliedernummer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbMitgliedernummer_KeyDown);
 			// 
 			// labelPasswort
 			// 
@@ -662,9 +662,9 @@ namespace de.talvitra.ixsaria.GarroRix
             setStatusInfo(Resources.Database_StatusReady + ud.GetServer());
         }
 
-        private void tbMitgliedernummer_DoubleClick(object sender, KeyEventArgs e)
+        private void tbMitgliedernummer_KeyDown(object sender, KeyEventArgs e)
         {
-            if (((Keys)e.KeyCode).ToString() ==
+            if (e.KeyCode.ToString() ==
 				Keys.Return.ToString())
             {
                 tbPasswort.Focus();
@@ -672,9 +672,9 @@ namespace de.talvitra.ixsaria.GarroRix
             }
         }
 
-        private void tbPasswort_DoubleClick(object sender, KeyEventArgs e)
+        private void tbPasswort_KeyDown(object sender, KeyEventArgs e)
         {
-            if (((Keys)e.KeyCode).ToString() ==
+            if (e.KeyCode.ToString() ==
 				Keys.Return.ToString())
             {
                 e.Handled = true;

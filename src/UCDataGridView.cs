@@ -117,9 +117,9 @@ namespace de.talvitra.ixsaria.GarroRix
         }
 
 
-        private void OwnerFormShow(string namde, DataRowView DRV, bool insert)
+        private void OwnerFormShow(string name, DataRowView DRV, bool insert)
         {
-            switch (namde)
+            switch (name)
             {
                 case "Gruppe":
                     {
