@@ -68,9 +68,9 @@ namespace de.talvitra.ixsaria.GarroRix
             this.txt_DB = new System.Windows.Forms.TextBox();
             this.lbl_DB = new System.Windows.Forms.Label();
             this.cbbLoginOk = new System.Windows.Forms.Button();
-            this.grp_Logus = new System.Windows.Forms.GroupBox();
+            this.grp_Message = new System.Windows.Forms.GroupBox();
             this.rtbMessageField = new System.Windows.Forms.RichTextBox();
-            this.lbl_Logus = new System.Windows.Forms.Label();
+            this.lbl_DatabaseType = new System.Windows.Forms.Label();
             this.cbbCancel = new System.Windows.Forms.Button();
             this.cbbDatabaseConnectionTest = new System.Windows.Forms.Button();
             this.txt_Password = new System.Windows.Forms.TextBox();
@@ -79,7 +79,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.lbl_Login = new System.Windows.Forms.Label();
             this.grp_Login.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picProductLogo)).BeginInit();
-            this.grp_Logus.SuspendLayout();
+            this.grp_Message.SuspendLayout();
             this.SuspendLayout();
             // 
             // grp_Login
@@ -93,8 +93,8 @@ namespace de.talvitra.ixsaria.GarroRix
             this.grp_Login.Controls.Add(this.txt_DB);
             this.grp_Login.Controls.Add(this.lbl_DB);
             this.grp_Login.Controls.Add(this.cbbLoginOk);
-            this.grp_Login.Controls.Add(this.grp_Logus);
-            this.grp_Login.Controls.Add(this.lbl_Logus);
+            this.grp_Login.Controls.Add(this.grp_Message);
+            this.grp_Login.Controls.Add(this.lbl_DatabaseType);
             this.grp_Login.Controls.Add(this.cbbCancel);
             this.grp_Login.Controls.Add(this.cbbDatabaseConnectionTest);
             this.grp_Login.Controls.Add(this.txt_Password);
@@ -117,7 +117,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.picProductLogo.TabIndex = 44;
             this.picProductLogo.TabStop = false;
             // 
-            // cbbDatabaseTyp
+            // cbDatabaseTyp
             // 
             this.cbDatabaseTyp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbDatabaseTyp.FormattingEnabled = true;
@@ -128,7 +128,7 @@ namespace de.talvitra.ixsaria.GarroRix
             "ORACLE"});
             this.cbDatabaseTyp.Location = new System.Drawing.Point(135, 222);
             this.cbDatabaseTyp.MaxDropDownItems = 4;
-            this.cbDatabaseTyp.Name = "cbbDatabaseTyp";
+            this.cbDatabaseTyp.Name = "cbDatabaseTyp";
             this.cbDatabaseTyp.Size = new System.Drawing.Size(85, 21);
             this.cbDatabaseTyp.TabIndex = 4;
             this.cbDatabaseTyp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbDatabaseTyp_KeyDown);
@@ -201,14 +201,14 @@ namespace de.talvitra.ixsaria.GarroRix
             this.cbbLoginOk.UseVisualStyleBackColor = false;
             this.cbbLoginOk.Click += new System.EventHandler(this.cbbLoginOk_Click);
             // 
-            // grp_Logus
+            // grp_Message
             // 
-            this.grp_Logus.Controls.Add(this.rtbMessageField);
-            this.grp_Logus.Location = new System.Drawing.Point(280, 14);
-            this.grp_Logus.Name = "grp_Logus";
-            this.grp_Logus.Size = new System.Drawing.Size(473, 235);
-            this.grp_Logus.TabIndex = 34;
-            this.grp_Logus.TabStop = false;
+            this.grp_Message.Controls.Add(this.rtbMessageField);
+            this.grp_Message.Location = new System.Drawing.Point(280, 14);
+            this.grp_Message.Name = "grp_Message";
+            this.grp_Message.Size = new System.Drawing.Size(473, 235);
+            this.grp_Message.TabIndex = 34;
+            this.grp_Message.TabStop = false;
             // 
             // rtbMessageField
             // 
@@ -227,15 +227,15 @@ namespace de.talvitra.ixsaria.GarroRix
             this.rtbMessageField.Text = "";
             this.rtbMessageField.DoubleClick += new System.EventHandler(this.rtbMessageField_DoubleClick);
             // 
-            // lbl_Logus
+            // lbl_DatabaseType
             // 
-            this.lbl_Logus.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_Logus.Location = new System.Drawing.Point(16, 227);
-            this.lbl_Logus.Name = "lbl_Logus";
-            this.lbl_Logus.Size = new System.Drawing.Size(112, 16);
-            this.lbl_Logus.TabIndex = 33;
-            this.lbl_Logus.Text = "Datenbanktyp";
-            this.lbl_Logus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbl_DatabaseType.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl_DatabaseType.Location = new System.Drawing.Point(16, 227);
+            this.lbl_DatabaseType.Name = "lbl_DatabaseType";
+            this.lbl_DatabaseType.Size = new System.Drawing.Size(112, 16);
+            this.lbl_DatabaseType.TabIndex = 33;
+            this.lbl_DatabaseType.Text = "Datenbanktyp";
+            this.lbl_DatabaseType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cbbCancel
             // 
@@ -321,7 +321,7 @@ namespace de.talvitra.ixsaria.GarroRix
             this.grp_Login.ResumeLayout(false);
             this.grp_Login.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picProductLogo)).EndInit();
-            this.grp_Logus.ResumeLayout(false);
+            this.grp_Message.ResumeLayout(false);
             this.ResumeLayout(false);
 
 		}
@@ -332,7 +332,7 @@ namespace de.talvitra.ixsaria.GarroRix
 		/// <summary>
 		/// message groupbox.
 		/// </summary>
-        private GroupBox grp_Logus;
+        private GroupBox grp_Message;
 		/// <summary>
 		/// "all Login" groupbox.
 		/// </summary>
@@ -340,7 +340,7 @@ namespace de.talvitra.ixsaria.GarroRix
 		/// <summary>
 		/// label "database type".
 		/// </summary>
-        private Label lbl_Logus;
+        private Label lbl_DatabaseType;
 		/// <summary>
 		/// OK button.
 		/// </summary>
