@@ -148,13 +148,12 @@ namespace de.talvitra.ixsaria.GarroRix
             }
             catch (MySqlException ex)
             {
-                // Number 0 is the connector's code for an unreachable server, and 1045 is MySQL's
-                // access-denied error.
+                // Number 0 is the connector's code for an unreachable server.
                 if (ex.Number == 0)
                 {
                     if (eventDatabaseMessage != null)
                         eventDatabaseMessage(this, "Cannot connect to server. " + ex.Message, Logger.STATE.ERROR);
-                } else if (ex.Number == 1045)
+                } else if (ex.Number == (int)MySqlErrorCode.AccessDenied)
                 {
                     if (eventDatabaseMessage != null)
                         eventDatabaseMessage(this, "Invalid username/password " + ex.Message, Logger.STATE.ERROR);

@@ -233,9 +233,8 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 Convert.ToInt32(tbMitgliedernummer.Text);
             }
-            catch (Exception exp)
+            catch (Exception)
             {
-                String s = exp.Message;
                 return false;
             }
             return true;

@@ -562,7 +562,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 reportViewer.LocalReport.SetParameters(new ReportParameter[] {   
                     new ReportParameter("Year", sYear),
                     new ReportParameter("ReportLanguage", Resources.Language),
-                    new ReportParameter("FilteredWaterCount", s1.ToString())
+                    new ReportParameter("FilteredWaterCount", s1)
                 });
 
                 reportViewer.ZoomMode = ZoomMode.PageWidth;
@@ -798,7 +798,7 @@ namespace de.talvitra.ixsaria.GarroRix
                         return;
                     }
 
-                    SelectBegehungReport4(sYear, sManYear, sGIndex.ToString());
+                    SelectBegehungReport4(sYear, sManYear, sGIndex);
                     // The report parameter here is the water's display name, not its ID.
                     this.ButtonFishingReport(comboGewaesser.SelectedItem.ToString());
                 }

@@ -310,13 +310,13 @@ namespace de.talvitra.ixsaria.GarroRix
                 if (sspl.Length < 2)
                 {
                     //Wir haben keinen gueltigen Split-Satz
-                    string s = sspl[0].ToString().ToUpper();
+                    string s = sspl[0].ToUpper();
                     sspl = new string[2];
                     sspl[0] = s;
                     sspl[1] = string.Empty;
                 }
                 //Jetzt wo wir sicher sind, dass sSGEW = sspl[1] gesetzt ist: 
-                string sAktKuerzel = sspl[1].ToString().ToUpper();
+                string sAktKuerzel = sspl[1].ToUpper();
                 // An empty code or "1299" keeps the water body of the previous line, and sgewId is
                 // left unchanged.
                 if (sAktKuerzel.Equals("1299") || sAktKuerzel.Equals(String.Empty))
@@ -354,7 +354,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 string sAktFischKuerzel = string.Empty;
                 if (sspl.Length > 2)
                 {
-                    sAktFischKuerzel = sspl[2].ToString().ToUpper();
+                    sAktFischKuerzel = sspl[2].ToUpper();
                 }
                 // With a species code the row is written only when the code is found and
                 // SetDatenZeile succeeds. Without one a row with species id "1299" and no counts
@@ -422,13 +422,13 @@ namespace de.talvitra.ixsaria.GarroRix
             {
                 if (sspl.Length > 3)
                 {
-                    if (sspl[3].ToString().Equals(String.Empty))
+                    if (sspl[3].Equals(String.Empty))
                     {
                         iAnz = 1;
                     }
                     else
                     {
-                        iAnz = Convert.ToInt32(sspl[3].ToString());
+                        iAnz = Convert.ToInt32(sspl[3]);
                     }
                     //Wir gehen von einem Fisch aus. Wenn er auf 0 ist, dann hoch.
                     if (iAnz == 0)
@@ -443,21 +443,21 @@ namespace de.talvitra.ixsaria.GarroRix
                 int iLaenge = 0;
                 if (sspl.Length > 4)
                 {
-                    if (sspl[4].ToString().Equals(String.Empty))
+                    if (sspl[4].Equals(String.Empty))
                     {
                         iLaenge = 0;
                     }
-                    else if (sspl[4].ToString().Contains(","))
+                    else if (sspl[4].Contains(","))
                     {
                         //20.08.07 Datensatz 2002 DEMM 70 41 90 0
                         //Der Eintrag in die Datenbank 41,9 sorgt fuer einen 
                         //DataError, weil in der Datenbank nur Ganzzahlen stehen.
-                        double d = Convert.ToDouble(sspl[4].ToString());
+                        double d = Convert.ToDouble(sspl[4]);
                         iLaenge = (Int32)d;
                     }
                     else
                     {
-                        iLaenge = Convert.ToInt32(sspl[4].ToString());
+                        iLaenge = Convert.ToInt32(sspl[4]);
                     }
                     iDFZ = iDFZ + 1;
                 }
@@ -467,13 +467,13 @@ namespace de.talvitra.ixsaria.GarroRix
                 double dGew = 0;
                 if (sspl.Length > 5)
                 {
-                    if (sspl[5].ToString().Equals(String.Empty))
+                    if (sspl[5].Equals(String.Empty))
                     {
                         dGew = 0;
                     }
                     else
                     {
-                        dGew = Convert.ToDouble(sspl[5].ToString().Replace('.', ','));
+                        dGew = Convert.ToDouble(sspl[5].Replace('.', ','));
                     }
                     iDFZ = iDFZ + 1;
                 }
@@ -482,7 +482,7 @@ namespace de.talvitra.ixsaria.GarroRix
                 //=======================================
                 if (sspl.Length > 6)
                 {
-                    sBEF_ALTER = sspl[6].ToString();
+                    sBEF_ALTER = sspl[6];
                 }
                 //=======================================
                 //---Letzte Zeile
@@ -624,7 +624,6 @@ namespace de.talvitra.ixsaria.GarroRix
             }
 
             //Lesen der Textdatei
-            OpenFileDialog openFileDialog1 = this.openFileDialog1;
             DialogResult DR = DialogResult.None;
             DR = openFileDialog1.ShowDialog();
             try
