@@ -596,7 +596,7 @@ namespace de.talvitra.ixsaria.GarroRix
         #region [Destruktoren]
         #region [Lesezeichen]
         /// <summary>
-        /// Entfernt den Eventhandler automatisch wenn der ThemenChooser geschlossen wird.
+        /// Entfernt den Eventhandler automatisch wenn das Mitgliederformular freigegeben wird.
         /// </summary>
         #endregion
         ~MitgliederForm()

@@ -25,7 +25,7 @@ namespace de.talvitra.ixsaria.GarroRix
         private MySqlDataAdapter myA = new MySqlDataAdapter();
 
         // Der Verschlüsseler
-        private XMLEncryptor se = new XMLEncryptor(CryptoKeys.EncryptionKey, CryptoKeys.EncryptionIv);
+        private XMLEncryptor encryptor = new XMLEncryptor(CryptoKeys.EncryptionKey, CryptoKeys.EncryptionIv);
 
         public TbMitglieder() 
         {
@@ -112,7 +112,7 @@ namespace de.talvitra.ixsaria.GarroRix
                     // Abfrage ausführen
                     myA.Fill(ds);
                     // entschlüsselung
-                    return se.DecryptDataTableMitglieder(ds.Tables[0]);
+                    return encryptor.DecryptDataTableMitglieder(ds.Tables[0]);
                 }
             }
             catch (Exception ex)
@@ -158,7 +158,7 @@ namespace de.talvitra.ixsaria.GarroRix
                     // Abfrage ausführen
                     myA.Fill(ds);
                     // entschlüsselung
-                    return se.DecryptDataTableMitglieder(ds.Tables[0]);
+                    return encryptor.DecryptDataTableMitglieder(ds.Tables[0]);
                 }
             }
             catch (Exception ex)
@@ -195,10 +195,10 @@ namespace de.talvitra.ixsaria.GarroRix
             string delay
             )
         {
-            nachname =  se.Encrypt(nachname);
-            vorname = se.Encrypt(vorname);
-            strasse =  se.Encrypt(strasse);
-            passwd = se.Encrypt(passwd);
+            nachname =  encryptor.Encrypt(nachname);
+            vorname = encryptor.Encrypt(vorname);
+            strasse =  encryptor.Encrypt(strasse);
+            passwd = encryptor.Encrypt(passwd);
             try
             {
                 // Verbindung öffnen
@@ -267,10 +267,10 @@ namespace de.talvitra.ixsaria.GarroRix
             string delay
             )
         {
-            nachname =  se.Encrypt(nachname);
-            vorname =  se.Encrypt(vorname);
-            strasse =  se.Encrypt(strasse);
-            passwd =  se.Encrypt(passwd);
+            nachname =  encryptor.Encrypt(nachname);
+            vorname =  encryptor.Encrypt(vorname);
+            strasse =  encryptor.Encrypt(strasse);
+            passwd =  encryptor.Encrypt(passwd);
             try
             {
                 // Verbindung öffnen
@@ -323,7 +323,7 @@ namespace de.talvitra.ixsaria.GarroRix
         // ChangePasswort Mitglieder
         public bool ChangePasswort(string mid, string newpasswd)
         {
-            newpasswd =  se.Encrypt(newpasswd);
+            newpasswd =  encryptor.Encrypt(newpasswd);
             try
             {
                 // Verbindung öffnen

@@ -780,15 +780,15 @@ namespace de.talvitra.ixsaria.GarroRix
                 try
                 {
                     string sYear = dateTimePickerFrom.Value.Year.ToString();
-                    string sManYear = dateTimePickerTo.Value.Year.ToString();
+                    string sBisYear = dateTimePickerTo.Value.Year.ToString();
 
                     int iBackYear = Convert.ToInt32(sYear);
-                    int iNextYear = Convert.ToInt32(sManYear);
+                    int iNextYear = Convert.ToInt32(sBisYear);
                     iBackYear--;
                     iNextYear++;
 
                     sYear = iBackYear.ToString();
-                    sManYear = iNextYear.ToString();
+                    sBisYear = iNextYear.ToString();
 
                     // sGIndex equals Resources.AllFischart only when NoSelected is chosen in
                     // comboGewaesser. This report needs one specific water, so it stops here.
@@ -798,7 +798,7 @@ namespace de.talvitra.ixsaria.GarroRix
                         return;
                     }
 
-                    SelectBegehungReport4(sYear, sManYear, sGIndex);
+                    SelectBegehungReport4(sYear, sBisYear, sGIndex);
                     // The report parameter here is the water's display name, not its ID.
                     this.ButtonFishingReport(comboGewaesser.SelectedItem.ToString());
                 }

@@ -34,7 +34,7 @@ namespace de.talvitra.ixsaria.GarroRix
         //Array
         private int iJahr=0;
         //Datensatz
-        private int iStundeDezimalJahr=0;
+        private int iBegehungsArt=0;
         private string sJahr = string.Empty;
         private string sgewId = string.Empty;
         private string fscId = string.Empty;
@@ -224,11 +224,11 @@ namespace de.talvitra.ixsaria.GarroRix
                 else if (sBefehlCode.StartsWith("B_BEG"))
                 {
                     //---Begehungsart aus der Eingabezeile holen.
-                    iStundeDezimalJahr = 0;
+                    iBegehungsArt = 0;
                     string sBegehungsArt = sspl[0].Replace("B_BEG", String.Empty);
                     try
                     {
-                        iStundeDezimalJahr = Convert.ToInt32(sBegehungsArt);
+                        iBegehungsArt = Convert.ToInt32(sBegehungsArt);
                     }
                     catch (FormatException)
                     {
@@ -236,7 +236,7 @@ namespace de.talvitra.ixsaria.GarroRix
                         return false;
                     }
                     //sBegehungArt ist bis auf die letzten 2 Stellen eine Dezimalzahl 9 oder 7 oder 1
-                    sTID = iStundeDezimalJahr.ToString();
+                    sTID = iBegehungsArt.ToString();
                     bBegehungIO = true;
                 }
                 else
