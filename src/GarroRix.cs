@@ -22,28 +22,28 @@ namespace de.talvitra.ixsaria.GarroRix
         public TbBegehung()
         {
             MySqlConn = new Database();
-            MySqlConn.MySqlDB_Error += MySqlError;
+            MySqlConn.MySqlDB_Error += MySqlMessage;
 
             mySqlCMD = new MySqlCommand();
             mySqlADP = new MySqlDataAdapter();
-            mySqlADP.RowUpdated += MySqlError;
+            mySqlADP.RowUpdated += MySqlRowUpdated;
             mySqlCMDB = new MySqlCommandBuilder(mySqlADP);
         }
         public void Dispose()
         {
             if (MySqlConn != null)
-            { MySqlConn.MySqlDB_Error -= MySqlError; }
+            { MySqlConn.MySqlDB_Error -= MySqlMessage; }
 
             if (mySqlADP != null)
-            { mySqlADP.RowUpdated -= MySqlError; }
+            { mySqlADP.RowUpdated -= MySqlRowUpdated; }
         }
-        private void MySqlError(object sender, MySqlRowUpdatedEventArgs e)
+        private void MySqlRowUpdated(object sender, MySqlRowUpdatedEventArgs e)
         {
             if (ev_TbBegehungMessage != null)
             { ev_TbBegehungMessage(sender, "RecordsAffected: " + e.RecordsAffected.ToString()); }
         }
 
-        private void MySqlError(object sender, MySqlInfoMessageEventArgs e)
+        private void MySqlMessage(object sender, MySqlInfoMessageEventArgs e)
         {
             MySqlError mySql = e.errors[e.errors.Length - 1];
             string.Format("Level:{1}", mySql.Code, mySql.Level, mySql.Message);
@@ -614,28 +614,28 @@ namespace de.talvitra.ixsaria.GarroRix
         public TbFischart()
         {
             MySqlConn = new Database();
-            MySqlConn.MySqlDB_Error += MySqlError;
+            MySqlConn.MySqlDB_Error += MySqlMessage;
 
             mySqlCMD = new MySqlCommand();
             mySqlADP = new MySqlDataAdapter();
-            mySqlADP.RowUpdated += MySqlError;
+            mySqlADP.RowUpdated += MySqlRowUpdated;
             mySqlCMDB = new MySqlCommandBuilder(mySqlADP);
         }
         public void Dispose()
         {
             if (MySqlConn != null)
-            { MySqlConn.MySqlDB_Error -= MySqlError; }
+            { MySqlConn.MySqlDB_Error -= MySqlMessage; }
 
             if (mySqlADP != null)
-            { mySqlADP.RowUpdated -= MySqlError; }
+            { mySqlADP.RowUpdated -= MySqlRowUpdated; }
         }
-        private void MySqlError(object sender, MySqlRowUpdatedEventArgs e)
+        private void MySqlRowUpdated(object sender, MySqlRowUpdatedEventArgs e)
         {
             if (ev_TbFischartMessage != null)
             { ev_TbFischartMessage(sender, "RecordsAffected: " + e.RecordsAffected.ToString()); }
         }
 
-        private void MySqlError(object sender, MySqlInfoMessageEventArgs e)
+        private void MySqlMessage(object sender, MySqlInfoMessageEventArgs e)
         {
             MySqlError mySql = e.errors[e.errors.Length - 1];
             string.Format("Level:{1}", mySql.Code, mySql.Level, mySql.Message);
@@ -699,28 +699,28 @@ namespace de.talvitra.ixsaria.GarroRix
         public TbGewaesser()
         {
             MySqlConn = new Database();
-            MySqlConn.MySqlDB_Error += MySqlError;
+            MySqlConn.MySqlDB_Error += MySqlMessage;
 
             mySqlCMD = new MySqlCommand();
             mySqlADP = new MySqlDataAdapter();
-            mySqlADP.RowUpdated += MySqlError;
+            mySqlADP.RowUpdated += MySqlRowUpdated;
             mySqlCMDB = new MySqlCommandBuilder(mySqlADP);
         }
         public void Dispose()
         {
             if (MySqlConn != null)
-            { MySqlConn.MySqlDB_Error -= MySqlError; }
+            { MySqlConn.MySqlDB_Error -= MySqlMessage; }
 
             if (mySqlADP != null)
-            { mySqlADP.RowUpdated -= MySqlError; }
+            { mySqlADP.RowUpdated -= MySqlRowUpdated; }
         }
-        private void MySqlError(object sender, MySqlRowUpdatedEventArgs e)
+        private void MySqlRowUpdated(object sender, MySqlRowUpdatedEventArgs e)
         {
             if (ev_TbGewaesserMessage != null)
             { ev_TbGewaesserMessage(sender, "RecordsAffected: " + e.RecordsAffected.ToString()); }
         }
 
-        private void MySqlError(object sender, MySqlInfoMessageEventArgs e)
+        private void MySqlMessage(object sender, MySqlInfoMessageEventArgs e)
         {
             MySqlError mySql = e.errors[e.errors.Length - 1];
             string.Format("Level:{1}", mySql.Code, mySql.Level, mySql.Message);
