@@ -284,10 +284,9 @@ namespace de.talvitra.ixsaria.GarroRix
                 //==============================================
                 try
                 {
-                    // The date field is read as month-day: "0415" gives sT = "15", sM = "04". sT
-                    // is passed as the month and sM as the day, so with "0415" new DateTime throws
-                    // and the line is rejected; "1504" gives the 4th of March... in fact 15th is
-                    // the month only if it is 1–12.
+                    // The date field is read as day and month: "1504" gives sM = "15" as the day
+                    // and sT = "04" as the month, the 15th of April. With "0415" the month would
+                    // be 15, so new DateTime throws and the line is rejected.
                     string sT = sDatum.Substring(2, 2);
                     string sM = sDatum.Substring(0, 2);
 
