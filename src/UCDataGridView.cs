@@ -88,7 +88,9 @@ namespace de.talvitra.ixsaria.GarroRix
             try
             {
                 saveFileDialog1.Title = "Export DataGridView zu Excel";
-                saveFileDialog1.ShowDialog();
+                // A cancelled dialog writes nothing, even when an earlier save left its name.
+                if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                    return;
                 string file = saveFileDialog1.FileName;
                 if (file != string.Empty)
                 {

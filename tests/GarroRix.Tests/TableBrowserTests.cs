@@ -163,6 +163,11 @@ namespace GarroRix.Tests
             Ui.Dialogs(() => Ui.Get<Button>(form, "btnPrint").PerformClick(), dialog => Ui.AcceptFile(dialog, file));
 
             Assert.Contains("<td>Zander</td>", File.ReadAllText(file));
+
+            // A cancelled dialog writes nothing, not even to the file of the save before
+            File.Delete(file);
+            Ui.Dialogs(() => Ui.Get<Button>(form, "btnPrint").PerformClick(), dialog => dialog.Close());
+            Assert.False(File.Exists(file));
         }
     }
 }
